@@ -1033,7 +1033,7 @@ namespace WindowsFormsApp1
                         rw["UTC时间"] = vvlhDataA.GetValue(i, 0).ToString().Substring(0, 22);
 
                         double roll = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 6))) + 0.00096 * (Ran.NextDouble() - 0.5), 5);
-                        double pitching = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 6))) + 0.00097 * (Ran.NextDouble() - 0.5), 5);
+                        double pitching = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 5))) + 0.00097 * (Ran.NextDouble() - 0.5), 5);
                         double yaw = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 4))) + 0.0095 * (Ran.NextDouble() - 0.5), 5);
                         rw["滚动测量角"] = roll;
                         rw["俯仰测量角"] = pitching;
