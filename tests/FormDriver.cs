@@ -30,19 +30,21 @@ namespace WindowsFormsApp1.Tests
             Get<TextBox>(textBox).Text = text;
         }
 
+        // Opens the tab that holds the button, then clicks it.
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Button control = Get<Button>(button);
+            TabPage page = control.Parent as TabPage;
+            if (page != null)
+            {
+                ((TabControl)page.Parent).SelectedTab = page;
+            }
+            control.PerformClick();
         }
 
         public void Select(string listControl, int index)
         {
             Get<ListControl>(listControl).SelectedIndex = index;
-        }
-
-        public void ShowTab(string tabControl, string tabPage)
-        {
-            Get<TabControl>(tabControl).SelectedTab = Get<TabPage>(tabPage);
         }
 
         public DataTable Table
@@ -70,10 +72,55 @@ namespace WindowsFormsApp1.Tests
             return message;
         }
 
-        // Clicks 保存计算结果 and answers its file dialog with a path.
-        public void SaveAs(string path)
+        public void Start()
         {
-            Answer(() => Click("button_Save"), dialog =>
+            Click("button_SimeStart");
+        }
+
+        public string[] Params()
+        {
+            string[] texts = new string[6];
+            for (int k = 0; k < 6; k++)
+            {
+                texts[k] = Get<TextBox>("textBox_Param" + (k + 1)).Text;
+            }
+            return texts;
+        }
+
+        public void Payload(int type, string horizontal, string vertical)
+        {
+            Select("comboBox_SensorType", type);
+            Set("textBox_HorHalfAngle", horizontal);
+            Set("textBox_VerHalfAngle", vertical);
+        }
+
+        public void Station(string lat, string lon, string alt, string minElevation)
+        {
+            Set("textBox_Lat", lat);
+            Set("textBox_Lon", lon);
+            Set("textBox_Alt", alt);
+            Set("textBox_MinElv", minElevation);
+        }
+
+        // Adds a boundary point to the selected area: before the selected point, or at the end when none is.
+        public void AddPoint(double lat, double lon, int before)
+        {
+            Set("textBox_PointLat", lat.ToString());
+            Set("textBox_PointLon", lon.ToString());
+            Select("listBox_AreaPoint", before);
+            Click("button_AddPoint");
+        }
+
+        public void Calculate(int item)
+        {
+            Select("comboBox_CalculateList", item);
+            Click("button_Calculate");
+        }
+
+        // Clicks a button and answers the file dialog it opens with a path.
+        public void ChooseFile(string button, string path)
+        {
+            Answer(() => Click(button), dialog =>
             {
                 object fileDialog = Field(dialog, "owner");
                 ((ComboBox)Field(fileDialog, "fileNameComboBox")).Text = path;
