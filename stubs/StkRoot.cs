@@ -86,11 +86,6 @@ namespace AGI.STKObjects
             Playing = false;
         }
 
-        internal AgStkObject Find(string path)
-        {
-            return Children.Find(path);
-        }
-
         internal DateTime Date(double seconds)
         {
             return CurrentScenario.Epoch.AddSeconds(seconds);
