@@ -1235,7 +1235,7 @@ namespace WindowsFormsApp1
                     button_Calculate.Enabled = true;
                     break;
                 case 2:
-                    if (FacilityCount != 0)
+                    if (FacilityCount != 0 & listBox_Facility.SelectedIndex != -1)
                     {
                         ChainFacility.Objects.RemoveAll();
                         int i2 = listBox_Facility.SelectedIndex;
@@ -1251,7 +1251,7 @@ namespace WindowsFormsApp1
                     }
                     break;
                 case 3:
-                    if (SensorCount != 0 & AreaCount != 0)
+                    if (SensorCount != 0 & AreaCount != 0 & listBox_AreaTarget.SelectedIndex != -1)
                     {
                         if (Scenario.Children.GetElements(AgESTKObjectType.eCoverageDefinition).Count == 0)
                         {

@@ -152,6 +152,85 @@ namespace WindowsFormsApp1.Tests
         }
 
         [Fact]
+        public void DeletingTheChosenStationLeavesTheOtherForPasses()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Start();
+                driver.Station("30", "105", "0.3", "5");
+                driver.Click("button_AddFacility");
+                driver.Click("button_AddFacility");
+                driver.Calculate(2);
+                driver.Select("listBox_Facility", 0);
+                driver.Click("button_DeleteFacility");
+                Assert.Equal(0, driver.Get<ListBox>("listBox_Facility").SelectedIndex);
+                driver.Click("button_Calculate");
+                Assert.NotEmpty(driver.Table.Rows);
+                driver.Click("button_DeleteFacility");
+                Assert.False(driver.Get<Button>("button_Calculate").Enabled);
+            }
+        }
+
+        [Fact]
+        public void DeletingTheChosenAreaLeavesTheOtherForCoverage()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Start();
+                driver.Payload(1, "30", "30");
+                driver.Click("button_AddSensor");
+                for (int k = 0; k < 2; k++)
+                {
+                    driver.Click("button_CreateArea");
+                    driver.AddPoint(20, 90, -1);
+                    driver.AddPoint(20, 120, -1);
+                    driver.AddPoint(40, 105, -1);
+                }
+                driver.Calculate(3);
+                driver.Select("listBox_AreaTarget", 0);
+                driver.Click("button_DestoryArea");
+                Assert.Equal(0, driver.Get<ListBox>("listBox_AreaTarget").SelectedIndex);
+                driver.Click("button_Calculate");
+                Assert.True(Column(driver.Table, "区域覆盖率 %").Max() > 0);
+                driver.Click("button_DestoryArea");
+                Assert.False(driver.Get<Button>("button_Calculate").Enabled);
+            }
+        }
+
+        [Fact]
+        public void CoverageAfterTheOnlyPayloadIsDeletedIsZero()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Start();
+                driver.Click("button_AddSensor");
+                driver.Click("button_CreateArea");
+                driver.AddPoint(20, 90, -1);
+                driver.AddPoint(20, 120, -1);
+                driver.AddPoint(40, 105, -1);
+                driver.Calculate(3);
+                driver.Click("button_DeletePayload");
+                driver.Click("button_Calculate");
+                Assert.All(Column(driver.Table, "区域覆盖率 %"), percent => Assert.Equal(0, percent));
+            }
+        }
+
+        [Fact]
+        public void PassesAfterRestartAreEmpty()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Start();
+                driver.Click("button_AddFacility");
+                driver.Calculate(2);
+                driver.Click("button_PauseSim");
+                driver.Click("button_Reset");
+                driver.Click("button_Calculate");
+                Assert.Empty(driver.Table.Rows);
+            }
+        }
+
+        [Fact]
         public void TableIsSavedAsCsvOrTxt()
         {
             using (FormDriver driver = new FormDriver())
