@@ -202,7 +202,7 @@ namespace WindowsFormsApp1
             // 
             // dateTimePicker_SimEndTime
             // 
-            this.dateTimePicker_SimEndTime.CustomFormat = "yyyy/MM/dd hh:mm:ss";
+            this.dateTimePicker_SimEndTime.CustomFormat = "yyyy/MM/dd HH:mm:ss";
             this.dateTimePicker_SimEndTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker_SimEndTime.Location = new System.Drawing.Point(9, 129);
             this.dateTimePicker_SimEndTime.Name = "dateTimePicker_SimEndTime";
@@ -212,7 +212,7 @@ namespace WindowsFormsApp1
             // 
             // dateTimePicker_SimStartTime
             // 
-            this.dateTimePicker_SimStartTime.CustomFormat = "yyyy/MM/dd hh:mm:ss";
+            this.dateTimePicker_SimStartTime.CustomFormat = "yyyy/MM/dd HH:mm:ss";
             this.dateTimePicker_SimStartTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker_SimStartTime.Location = new System.Drawing.Point(9, 51);
             this.dateTimePicker_SimStartTime.Name = "dateTimePicker_SimStartTime";

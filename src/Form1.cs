@@ -237,6 +237,9 @@ namespace WindowsFormsApp1
             radioButton_FixAtt.Enabled = true;
             radioButton_ZeroAtt.Enabled = true;
             comboBox_SimSpeed.Enabled = true;
+            textBox_Precession.Enabled = radioButton_FixAtt.Checked;
+            textBox_Nutation.Enabled = radioButton_FixAtt.Checked;
+            textBox_Spin.Enabled = radioButton_FixAtt.Checked;
         }
         private void DisableChange()
         {
@@ -764,7 +767,7 @@ namespace WindowsFormsApp1
             double lon = double.Parse(textBox_Lon.Text);
             double alt = double.Parse(textBox_Alt.Text);
             double minE = double.Parse(textBox_MinElv.Text);
-            if (lat < -90 | lat > 90 | lon < -180 | lon > 180 | alt < 0)
+            if (lat < -90 | lat > 90 | lon < -180 | lon > 180 | alt < 0 | minE < 0 | minE > 90)
             {
                 MessageBox.Show("输入数据有误！");
                 return;
@@ -1144,8 +1147,8 @@ namespace WindowsFormsApp1
                 double lat = Convert.ToDouble(pos.Lat);
                 double lon = Convert.ToDouble(pos.Lon);
                 double alt = Convert.ToDouble(pos.Alt);
-                Convert.ToDouble(((IAgAccessCnstrMinMax)fac.AccessConstraints.GetActiveConstraint(
-                    AgEAccessConstraints.eCstrElevationAngle)).Min);
+                textBox_MinElv.Text = Convert.ToDouble(((IAgAccessCnstrMinMax)fac.AccessConstraints.GetActiveConstraint(
+                    AgEAccessConstraints.eCstrElevationAngle)).Min).ToString();
                 textBox_Alt.Text = (Math.Round(alt, 3)).ToString();
                 textBox_Lat.Text = (lat).ToString();
                 textBox_Lon.Text = (lon).ToString();
@@ -1272,7 +1275,7 @@ namespace WindowsFormsApp1
                     }
                     else
                     {
-                        if (listBox_AreaTarget.SelectedIndex != -1 & listBox_Payload.SelectedIndex != -1)
+                        if (SensorCount == 0 | AreaCount == 0)
                         {
                             MessageBox.Show("请先添加载荷或目标区域！");
                             comboBox_CalculateList.SelectedIndex = -1;

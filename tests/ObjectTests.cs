@@ -93,6 +93,7 @@ namespace WindowsFormsApp1.Tests
                 driver.Click("button_AddFacility");
                 Assert.Equal(new[] { "地面站1", "地面站2" }, driver.Items("listBox_Facility"));
                 driver.Select("listBox_Facility", 0);
+                Assert.Equal("5", driver.Get<TextBox>("textBox_MinElv").Text);
                 Assert.Equal("30", driver.Get<TextBox>("textBox_Lat").Text);
                 Assert.Equal("105", driver.Get<TextBox>("textBox_Lon").Text);
                 Assert.Equal("0.3", driver.Get<TextBox>("textBox_Alt").Text);

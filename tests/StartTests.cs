@@ -99,6 +99,7 @@ namespace WindowsFormsApp1.Tests
                 Assert.False(driver.Get<Button>("button_Reset").Enabled);
                 driver.Click("button_PauseSim");
                 driver.Get<DateTimePicker>("dateTimePicker_SimEndTime").Value = new DateTime(2021, 10, 27, 20, 0, 0);
+                Assert.Equal("2021/10/27 20:00:00", driver.Get<DateTimePicker>("dateTimePicker_SimEndTime").Text);
                 driver.Click("button_Reset");
                 Assert.Single(driver.Form.StkRoot.Children.GetElements(AgESTKObjectType.eScenario));
                 Assert.Equal("2021/10/27 20:00:00.000", ((IAgScenario)driver.Form.StkRoot.CurrentScenario).StopTime);
