@@ -234,7 +234,7 @@ namespace WindowsFormsApp1
             this.comboBox_SimSpeed.Name = "comboBox_SimSpeed";
             this.comboBox_SimSpeed.Size = new System.Drawing.Size(100, 20);
             this.comboBox_SimSpeed.TabIndex = 11;
-            this.comboBox_SimSpeed.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBox_SimSpeed.SelectedIndexChanged += new System.EventHandler(this.comboBox_SimSpeed_SelectedIndexChanged);
             // 
             // label4
             // 
@@ -726,7 +726,7 @@ namespace WindowsFormsApp1
             this.button_OpenFile.TabIndex = 15;
             this.button_OpenFile.Text = "打开";
             this.button_OpenFile.UseVisualStyleBackColor = true;
-            this.button_OpenFile.Click += new System.EventHandler(this.button1_Click_1);
+            this.button_OpenFile.Click += new System.EventHandler(this.button_OpenFile_Click);
             // 
             // button_SimeStart
             // 
@@ -749,7 +749,7 @@ namespace WindowsFormsApp1
             this.button_PauseSim.Text = "暂停演示";
             this.button_PauseSim.UseVisualStyleBackColor = true;
             this.button_PauseSim.Visible = false;
-            this.button_PauseSim.Click += new System.EventHandler(this.button1_Click);
+            this.button_PauseSim.Click += new System.EventHandler(this.button_PauseSim_Click);
             // 
             // button_ContinueSim
             // 
@@ -761,7 +761,7 @@ namespace WindowsFormsApp1
             this.button_ContinueSim.Text = "继续演示";
             this.button_ContinueSim.UseVisualStyleBackColor = true;
             this.button_ContinueSim.Visible = false;
-            this.button_ContinueSim.Click += new System.EventHandler(this.button2_Click);
+            this.button_ContinueSim.Click += new System.EventHandler(this.button_ContinueSim_Click);
             // 
             // button_Reset
             // 

@@ -491,7 +491,7 @@ namespace WindowsFormsApp1
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_PauseSim_Click(object sender, EventArgs e)
         {
             //暂停
             StkRoot.Pause();
@@ -506,7 +506,7 @@ namespace WindowsFormsApp1
             EnableChange();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_ContinueSim_Click(object sender, EventArgs e)
         {
             //继续仿真
             StkRoot.ExecuteCommand("SetAnimation * AnimationMode Normal TimeStep " + double.Parse(SimSpeed) / 10);
@@ -523,7 +523,7 @@ namespace WindowsFormsApp1
 
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_SimSpeed_SelectedIndexChanged(object sender, EventArgs e)
         {
             SimSpeed = comboBox_SimSpeed.SelectedItem.ToString();
             SimSpeed = SimSpeed.Remove(0, 1);
@@ -614,7 +614,7 @@ namespace WindowsFormsApp1
             return satellite;
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button_OpenFile_Click(object sender, EventArgs e)
         {
             if (openFileDialog_Att.ShowDialog() == DialogResult.OK)
             {
