@@ -81,8 +81,7 @@ namespace WindowsFormsApp1
             stkRoot.NewScenario("Sat_Display");
             stkRoot.UnitPreferences.SetCurrentUnit("DateFormat", "YYYY/MM/DD");
             stkRoot.ExecuteCommand("SetAnimation * AnimationMode Normal TimeStep " + double.Parse(SimSpeed) / 10);
-            AgScenario currentScenario = stkRoot.CurrentScenario as AgScenario;
-            IAgScenario scenarioObject = currentScenario as IAgScenario;
+            AgScenario scenarioObject = stkRoot.CurrentScenario as AgScenario;
 
             scenarioObject.SetTimePeriod(sceneStartTime, sceneEndTime);
             scenarioObject.Animation.StartTime = sceneStartTime;
@@ -91,7 +90,7 @@ namespace WindowsFormsApp1
             scenarioObject.Animation.AnimCycleTime = scenarioObject.StopTime;
             scenarioObject.Animation.AnimStepValue = 0.1;
 
-            return currentScenario;
+            return scenarioObject;
         }
 
         int SensorCount = 0;
@@ -111,7 +110,7 @@ namespace WindowsFormsApp1
             satelliteObject.VO.Model.ScaleValue = 5.2;
             satelliteObject.VO.Model.DetailThreshold.All = 1000000;
 	    
-            stkRoot.ExecuteCommand("Graphics */Satellite/" + "Sat_Test" + " Pass2d GrndLead OnePass GrndTrail OnePass");
+            stkRoot.ExecuteCommand("Graphics */Satellite/" + satelliteObject.InstanceName + " Pass2d GrndLead OnePass GrndTrail OnePass");
 
             return satelliteObject;
         }
@@ -145,7 +144,7 @@ namespace WindowsFormsApp1
                     }
 
                     IAgOrbitStateClassical classical2 = (IAgOrbitStateClassical)hpopPropagator.InitialState.Representation.ConvertTo(AgEOrbitStateType.eOrbitStateClassical);
-                    classical2.CoordinateSystemType = AgECoordinateSystem.eCoordinateSystemJ2000;
+                    classical2.CoordinateSystemType = eci;
                     classical2.LocationType = AgEClassicalLocation.eLocationTrueAnomaly;
                     ((IAgClassicalLocationTrueAnomaly)classical2.Location).Value = TrueAnomaly;
                     classical2.SizeShapeType = AgEClassicalSizeShape.eSizeShapeSemimajorAxis;
@@ -708,9 +707,8 @@ namespace WindowsFormsApp1
 
         public AgFacility EditFacility(AgFacility facilityObject, double lat, double lon, double alt, double minElv, IAgAccessCnstrMinMax elvMinMax)
         {
-            var facPosition = facilityObject as IAgFacility;
-            facPosition.Position.AssignGeocentric(lat, lon, alt);
-            facPosition.UseTerrain = false;
+            facilityObject.Position.AssignGeocentric(lat, lon, alt);
+            facilityObject.UseTerrain = false;
             elvMinMax.EnableMin = true;
             elvMinMax.Min = minElv;
             return facilityObject;
@@ -1147,11 +1145,11 @@ namespace WindowsFormsApp1
                 double lat = Convert.ToDouble(pos.Lat);
                 double lon = Convert.ToDouble(pos.Lon);
                 double alt = Convert.ToDouble(pos.Alt);
-                textBox_MinElv.Text = Convert.ToDouble(((IAgAccessCnstrMinMax)fac.AccessConstraints.GetActiveConstraint(
-                    AgEAccessConstraints.eCstrElevationAngle)).Min).ToString();
-                textBox_Alt.Text = (Math.Round(alt, 3)).ToString();
-                textBox_Lat.Text = (lat).ToString();
-                textBox_Lon.Text = (lon).ToString();
+                textBox_MinElv.Text = ((IAgAccessCnstrMinMax)fac.AccessConstraints.GetActiveConstraint(
+                    AgEAccessConstraints.eCstrElevationAngle)).Min.ToString();
+                textBox_Alt.Text = Math.Round(alt, 3).ToString();
+                textBox_Lat.Text = lat.ToString();
+                textBox_Lon.Text = lon.ToString();
             }
             comboBox_CalculateList_SelectedIndexChanged(sender, e);
         }
@@ -1192,7 +1190,7 @@ namespace WindowsFormsApp1
                 int i = path.IndexOf(".csv", path.Length - 4);
                 for (int col = 0; col < dataTable.Columns.Count; col++)
                 {
-                    builder.Append(dataTable.Columns[col].ColumnName.ToString());
+                    builder.Append(dataTable.Columns[col].ColumnName);
                     if (i != -1)
                     {
                         builder.Append(",");

@@ -251,14 +251,7 @@ namespace AGI.STKObjects
         }
     }
 
-    public interface IAgScenario
-    {
-        AgScAnimation Animation { get; }
-        object StopTime { get; set; }
-        void SetTimePeriod(object startTime, object stopTime);
-    }
-
-    public class AgScenario : AgStkObject, IAgScenario
+    public class AgScenario : AgStkObject
     {
         // The scenario epoch is its start: times are counted from it.
         internal DateTime Epoch;

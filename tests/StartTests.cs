@@ -51,7 +51,7 @@ namespace WindowsFormsApp1.Tests
                 driver.Start();
                 AgScenario scenario = driver.Form.StkRoot.CurrentScenario;
                 Assert.Equal("Sat_Display", scenario.InstanceName);
-                Assert.Equal("2021/10/28 00:00:00.000", ((IAgScenario)scenario).StopTime);
+                Assert.Equal("2021/10/28 00:00:00.000", scenario.StopTime);
                 Assert.Single(scenario.Children.GetElements(AgESTKObjectType.eSatellite));
                 Assert.Equal(2, scenario.Children.GetElements(AgESTKObjectType.eChain).Count);
                 IAgVePropagatorHPOP propagator = driver.Get<IAgVePropagatorHPOP>("Propagator");
@@ -102,7 +102,7 @@ namespace WindowsFormsApp1.Tests
                 Assert.Equal("2021/10/27 20:00:00", driver.Get<DateTimePicker>("dateTimePicker_SimEndTime").Text);
                 driver.Click("button_Reset");
                 Assert.Single(driver.Form.StkRoot.Children.GetElements(AgESTKObjectType.eScenario));
-                Assert.Equal("2021/10/27 20:00:00.000", ((IAgScenario)driver.Form.StkRoot.CurrentScenario).StopTime);
+                Assert.Equal("2021/10/27 20:00:00.000", driver.Form.StkRoot.CurrentScenario.StopTime);
                 Assert.Empty(driver.Items("listBox_Payload"));
                 Assert.True(driver.Get<TextBox>("textBox_Param1").ReadOnly);
             }
