@@ -101,12 +101,12 @@ namespace WindowsFormsApp1
             satelliteObject = (AgSatellite)stkRoot.CurrentScenario.Children.New(AgESTKObjectType.eSatellite, "Sat_Test");
 
             satelliteObject.VO.DataDisplay.RemoveAll();
-            var tmpVODataDisplay1 = satelliteObject.VO.DataDisplay.Add("Classical Orbit Elements");
-            var tmpVODataDisplay2 = satelliteObject.VO.DataDisplay.Add("J2000 Position Velocity");
-            tmpVODataDisplay1.X = 5;
-            tmpVODataDisplay2.X = 5;
-            tmpVODataDisplay1.Y = 5;
-            tmpVODataDisplay2.Y = 160;
+            var elementsDisplay = satelliteObject.VO.DataDisplay.Add("Classical Orbit Elements");
+            var positionVelocityDisplay = satelliteObject.VO.DataDisplay.Add("J2000 Position Velocity");
+            elementsDisplay.X = 5;
+            positionVelocityDisplay.X = 5;
+            elementsDisplay.Y = 5;
+            positionVelocityDisplay.Y = 160;
             satelliteObject.VO.Model.ScaleValue = 5.2;
             satelliteObject.VO.Model.DetailThreshold.All = 1000000;
 	    
@@ -143,21 +143,21 @@ namespace WindowsFormsApp1
                         TrueAnomaly += 360;
                     }
 
-                    IAgOrbitStateClassical classical2 = (IAgOrbitStateClassical)hpopPropagator.InitialState.Representation.ConvertTo(AgEOrbitStateType.eOrbitStateClassical);
-                    classical2.CoordinateSystemType = eci;
-                    classical2.LocationType = AgEClassicalLocation.eLocationTrueAnomaly;
-                    ((IAgClassicalLocationTrueAnomaly)classical2.Location).Value = TrueAnomaly;
-                    classical2.SizeShapeType = AgEClassicalSizeShape.eSizeShapeSemimajorAxis;
-                    IAgClassicalSizeShapeSemimajorAxis sizeShape = (IAgClassicalSizeShapeSemimajorAxis)classical2.SizeShape;
+                    IAgOrbitStateClassical classical = (IAgOrbitStateClassical)hpopPropagator.InitialState.Representation.ConvertTo(AgEOrbitStateType.eOrbitStateClassical);
+                    classical.CoordinateSystemType = eci;
+                    classical.LocationType = AgEClassicalLocation.eLocationTrueAnomaly;
+                    ((IAgClassicalLocationTrueAnomaly)classical.Location).Value = TrueAnomaly;
+                    classical.SizeShapeType = AgEClassicalSizeShape.eSizeShapeSemimajorAxis;
+                    IAgClassicalSizeShapeSemimajorAxis sizeShape = (IAgClassicalSizeShapeSemimajorAxis)classical.SizeShape;
                     sizeShape.SemiMajorAxis = SemimajorAxis;
                     sizeShape.Eccentricity = Eccentricity;
-                    classical2.Orientation.ArgOfPerigee = ArgOfPerigee;
-                    classical2.Orientation.AscNodeType = AgEOrientationAscNode.eAscNodeRAAN;
-                    IAgOrientationAscNodeRAAN RAANb = (IAgOrientationAscNodeRAAN)classical2.Orientation.AscNode;
-                    RAANb.Value = RAAN;
-                    classical2.Orientation.Inclination = Inclination;
+                    classical.Orientation.ArgOfPerigee = ArgOfPerigee;
+                    classical.Orientation.AscNodeType = AgEOrientationAscNode.eAscNodeRAAN;
+                    IAgOrientationAscNodeRAAN ascNode = (IAgOrientationAscNodeRAAN)classical.Orientation.AscNode;
+                    ascNode.Value = RAAN;
+                    classical.Orientation.Inclination = Inclination;
 
-                    hpopPropagator.InitialState.Representation.Assign(classical2);
+                    hpopPropagator.InitialState.Representation.Assign(classical);
                     break;
                 //初始轨道状态为位置速度矢量所示的笛卡尔坐标
                 case 1:
@@ -342,7 +342,7 @@ namespace WindowsFormsApp1
 
             }
             //根据用户设置的开始和结束时间定义仿真时长
-            double duration_A = (dateTimePicker_SimEndTime.Value - dateTimePicker_SimStartTime.Value).TotalSeconds;
+            double duration = (dateTimePicker_SimEndTime.Value - dateTimePicker_SimStartTime.Value).TotalSeconds;
             //创建场景
             Scenario = CreateNewDefultScenario(StkRoot, dateTimePicker_SimStartTime.Value.ToString(), dateTimePicker_SimEndTime.Value.ToString());
             //添加卫星
@@ -358,7 +358,7 @@ namespace WindowsFormsApp1
                  //开始时间
                 dateTimePicker_SimStartTime.Value.ToString(),
                 //仿真时长
-                duration_A,
+                duration,
                 //初值形式
                 comboBox_ParamType.SelectedIndex,
                 //初值参数
@@ -598,13 +598,13 @@ namespace WindowsFormsApp1
         }
         public AgSensor AddSensor(AgSatellite satellite, string sensorType, int sensorLable, double horizontalHalfAngle, double verticalHalfAngle)
         {
-            AgSensor simpleConicSensor =
+            AgSensor sensor =
                 (AgSensor)satellite.Children.New(AgESTKObjectType.eSensor, "Sensor" + sensorLable);
-            simpleConicSensor.SetLocationType(AgESnLocation.eSnLocationCrdnPoint);
-            simpleConicSensor.SetPointingType(AgESnPointing.eSnPtFixed);
+            sensor.SetLocationType(AgESnLocation.eSnLocationCrdnPoint);
+            sensor.SetPointingType(AgESnPointing.eSnPtFixed);
 
-            simpleConicSensor = EditSensor(simpleConicSensor, sensorType, horizontalHalfAngle, verticalHalfAngle);
-            return simpleConicSensor;
+            sensor = EditSensor(sensor, sensorType, horizontalHalfAngle, verticalHalfAngle);
+            return sensor;
         }
 
         public AgSatellite DeleteSensor(AgSatellite satellite, AgSensor sensor)
@@ -1015,7 +1015,7 @@ namespace WindowsFormsApp1
             {
                 case 0:
                     //提取计算数据
-                    System.Array vvlhDataA = Satellite.DataProviders.GetDataPrvTimeVarFromPath("Body Axes Orientation/VVLH").Exec(
+                    System.Array vvlhData = Satellite.DataProviders.GetDataPrvTimeVarFromPath("Body Axes Orientation/VVLH").Exec(
                         dateTimePicker_SimStartTime.Value.ToString(),
                         dateTimePicker_SimEndTime.Value.ToString(),
                         (dateTimePicker_SimEndTime.Value - dateTimePicker_SimStartTime.Value).TotalSeconds / 6000
@@ -1028,14 +1028,14 @@ namespace WindowsFormsApp1
                     data.Columns.Add("滚动控制角", System.Type.GetType("System.Double"));
                     data.Columns.Add("俯仰控制角", System.Type.GetType("System.Double"));
                     data.Columns.Add("偏航控制角", System.Type.GetType("System.Double"));
-                    for (int i = 0; i < vvlhDataA.GetLength(0); i++)
+                    for (int i = 0; i < vvlhData.GetLength(0); i++)
                     {
                         DataRow rw = data.Rows.Add();
-                        rw["UTC时间"] = vvlhDataA.GetValue(i, 0).ToString().Substring(0, 22);
+                        rw["UTC时间"] = vvlhData.GetValue(i, 0).ToString().Substring(0, 22);
 
-                        double roll = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 6))) + 0.00096 * (Ran.NextDouble() - 0.5), 5);
-                        double pitching = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 5))) + 0.00097 * (Ran.NextDouble() - 0.5), 5);
-                        double yaw = Math.Round((Convert.ToDouble(vvlhDataA.GetValue(i, 4))) + 0.0095 * (Ran.NextDouble() - 0.5), 5);
+                        double roll = Math.Round(Convert.ToDouble(vvlhData.GetValue(i, 6)) + 0.00096 * (Ran.NextDouble() - 0.5), 5);
+                        double pitching = Math.Round(Convert.ToDouble(vvlhData.GetValue(i, 5)) + 0.00097 * (Ran.NextDouble() - 0.5), 5);
+                        double yaw = Math.Round(Convert.ToDouble(vvlhData.GetValue(i, 4)) + 0.0095 * (Ran.NextDouble() - 0.5), 5);
                         rw["滚动测量角"] = roll;
                         rw["俯仰测量角"] = pitching;
 
