@@ -596,10 +596,10 @@ namespace WindowsFormsApp1
             }
             return sensor;
         }
-        public AgSensor AddSensor(AgSatellite satellite, string sensorType, int sensorLable, double horizontalHalfAngle, double verticalHalfAngle)
+        public AgSensor AddSensor(AgSatellite satellite, string sensorType, int sensorLabel, double horizontalHalfAngle, double verticalHalfAngle)
         {
             AgSensor sensor =
-                (AgSensor)satellite.Children.New(AgESTKObjectType.eSensor, "Sensor" + sensorLable);
+                (AgSensor)satellite.Children.New(AgESTKObjectType.eSensor, "Sensor" + sensorLabel);
             sensor.SetLocationType(AgESnLocation.eSnLocationCrdnPoint);
             sensor.SetPointingType(AgESnPointing.eSnPtFixed);
 
@@ -714,10 +714,10 @@ namespace WindowsFormsApp1
             return facilityObject;
         }
 
-        public AgScenario DeleteFacility(AgScenario scenoarioObject, AgFacility facility)
+        public AgScenario DeleteFacility(AgScenario scenarioObject, AgFacility facility)
         {
-            scenoarioObject.Children.Unload(AgESTKObjectType.eFacility, facility.InstanceName);
-            return scenoarioObject;
+            scenarioObject.Children.Unload(AgESTKObjectType.eFacility, facility.InstanceName);
+            return scenarioObject;
         }
         public AgScenario DestoryChain(AgScenario scenario, AgChain chain)
         {
@@ -1239,8 +1239,8 @@ namespace WindowsFormsApp1
                     if (FacilityCount != 0 & listBox_Facility.SelectedIndex != -1)
                     {
                         ChainFacility.Objects.RemoveAll();
-                        int i2 = listBox_Facility.SelectedIndex;
-                        ChainFacility.Objects.Add(Facilities[i2].Path);
+                        int i = listBox_Facility.SelectedIndex;
+                        ChainFacility.Objects.Add(Facilities[i].Path);
                         ChainFacility.Objects.Add(Satellite.Path);
                         button_Calculate.Enabled = true;
                     }
@@ -1259,13 +1259,13 @@ namespace WindowsFormsApp1
                             AreaCoverageDefinition = (AgCoverageDefinition)Scenario.Children.New(AgESTKObjectType.eCoverageDefinition, "AreaCoverage");
                         }
 
-                        int i2 = listBox_AreaTarget.SelectedIndex;
+                        int i = listBox_AreaTarget.SelectedIndex;
                         int j = listBox_Payload.SelectedIndex;
                         AreaCoverageDefinition.AssetList.RemoveAll();
                         AreaCoverageDefinition.Grid.BoundsType = AgECvBounds.eBoundsCustomRegions;
                         IAgCvBoundsCustomRegions BoundsCustom = (IAgCvBoundsCustomRegions)AreaCoverageDefinition.Grid.Bounds;
                         BoundsCustom.AreaTargets.RemoveAll();
-                        BoundsCustom.AreaTargets.Add(Areas[i2].Path);
+                        BoundsCustom.AreaTargets.Add(Areas[i].Path);
                         ((IAgCvResolutionLatLon)AreaCoverageDefinition.Grid.Resolution).LatLon = 3d;
                         AreaCoverageDefinition.AssetList.Add(Sensors[j].Path);
                         AreaCoverageDefinition.Advanced.AutoRecompute = false;
